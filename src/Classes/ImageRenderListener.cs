@@ -45,19 +45,19 @@ namespace PDF_Merge.Classes
                 var image = renderInfo.GetImage();
                 // A null result means the image has no compression entry, which sends it to the
                 // user-chosen format below.
-                var filter = (PdfName)image.Get(PdfName.FFILTER);
+                var filter = (PdfName)image.Get(PdfName.Filter);
                 if (filter != null)
                 {
                     Image drawingImage = image.GetDrawingImage();
                     // A filter not matched below keeps ".jpg".
                     string fileExtension = ".jpg";
-                    if (filter == PdfName.DCTDECODE)
+                    if (filter == PdfName.Dctdecode)
                         fileExtension = "." + PdfImageObject.ImageBytesType.JPG.FileExtension;
-                    else if (filter == PdfName.JPXDECODE)
+                    else if (filter == PdfName.Jpxdecode)
                         fileExtension = "." + PdfImageObject.ImageBytesType.JP2.FileExtension;
-                    else if (filter == PdfName.FLATEDECODE)
+                    else if (filter == PdfName.Flatedecode)
                         fileExtension = "." + PdfImageObject.ImageBytesType.PNG.FileExtension;
-                    else if (filter == PdfName.LZWDECODE)
+                    else if (filter == PdfName.Lzwdecode)
                         fileExtension = "." + PdfImageObject.ImageBytesType.CCITT.FileExtension;
                     Images.Add(drawingImage, fileExtension);
                 }
