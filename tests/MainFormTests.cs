@@ -10,19 +10,20 @@ namespace PDFExtractor.Tests
     public class MainFormTests
     {
         /// <summary>
-        /// Answers the next alert with the given button once it is shown.
+        /// Answers the next alert with the given button once it is shown; the timer stops then.
         /// </summary>
-        internal static void AnswerNextAlert(DialogResult p_Answer)
+        internal static Timer AnswerNextAlert(DialogResult p_Answer)
         {
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
                 Form alert = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
                 if (alert == null) return;
-                timer.Dispose();
+                timer.Stop();
                 alert.DialogResult = p_Answer;
             };
             timer.Start();
+            return timer;
         }
 
         [Fact]
