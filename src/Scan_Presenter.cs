@@ -67,7 +67,7 @@ namespace PDFExtractor_v4._0
                     SysUtil.ShowAlert(Common.ProductName, "Please add at least one PDF file.");
                     return;
                 }
-                if (outputFolder == "" || !Directory.Exists(outputFolder))
+                if (!Directory.Exists(outputFolder))
                 {
                     SysUtil.ShowAlert(Common.ProductName, "Please choose an existing output folder.");
                     return;
