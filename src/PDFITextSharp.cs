@@ -3,7 +3,6 @@ using iTextSharp.text.pdf;
 using log4net;
 using System;
 using System.IO;
-using System.Runtime.CompilerServices;
 
 namespace PDF_Merge
 {
@@ -17,7 +16,6 @@ namespace PDF_Merge
         private static ILog m_objLogFile = LogManager.GetLogger("PDFITextSharp");
         #endregion
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void writeWaterMarkToPDF(string p_Folderpath)
         {
             string functionName = "writeWaterMarkToPDF";
@@ -68,7 +66,6 @@ namespace PDF_Merge
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public string printSelectedPreviewBates(string PDFSource)
         {
             string functionName = "printSelectedPreviewBates";
@@ -99,7 +96,6 @@ namespace PDF_Merge
             return null;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private byte[] writeBatesNumber(string pdfFile)
         {
             string functionName = "writeBatesNumber";
@@ -140,7 +136,6 @@ namespace PDF_Merge
             return memoryStream.ToArray();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void setWatermarkForDemo(PdfContentByte pdfPageContents, iTextSharp.text.Rectangle pageSize)
         {
             string functionName = "setWatermarkForDemo";

@@ -4,7 +4,6 @@ using iTextSharp.text.pdf.parser;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 
 namespace PDF_Merge.Classes
 {
@@ -17,11 +16,9 @@ namespace PDF_Merge.Classes
         private Dictionary<Image, string> images;
         public Dictionary<Image, string> Images
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return images; }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ImageRenderListener()
         {
             // Keys are Image objects, so an extension is looked up by the object itself, not by
@@ -29,13 +26,10 @@ namespace PDF_Merge.Classes
             images = new Dictionary<Image, string>();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void BeginTextBlock() { }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void EndTextBlock() { }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void RenderImage(ImageRenderInfo renderInfo)
         {
             // Any exception while reading or decoding a picture is swallowed. That picture is left
@@ -82,7 +76,6 @@ namespace PDF_Merge.Classes
             catch (Exception) { }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void RenderText(TextRenderInfo renderInfo) { }
     }
 }
