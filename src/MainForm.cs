@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using log4net;
 using PDFExtractor_v4._0;
 using SysFramework.Tools;
-using System.Diagnostics;
 
 namespace PDF_Merge
 {
@@ -18,13 +17,11 @@ namespace PDF_Merge
 
         //For the Scan module
         #region Process Steps PROPERTIES
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Scan_Presenter ScanPresenterObj { get; set; }
         #endregion
 
         //For the Process module
         #region PROPERTIES
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public MergeProcessPresenter MergeProcessPresenterObj { get;  set; }
         #endregion
 
