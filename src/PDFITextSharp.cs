@@ -142,7 +142,7 @@ namespace PDF_Merge
             try
             {
                 // Helvetica Bold is a standard PDF font, so it is not embedded.
-                BaseFont baseFont = iTextSharp.text.pdf.BaseFont.CreateFont(iTextSharp.text.pdf.BaseFont.HELVETICA_BOLD, iTextSharp.text.pdf.BaseFont.CP1252, iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
+                BaseFont baseFont = BaseFont.CreateFont(BaseFont.HELVETICA_BOLD, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
                 pdfPageContents.SetFontAndSize(baseFont, 70);
                 // Four lines at size 70 sit at x 140 and y 700, 500, 300 and 100 points, measured
                 // from the bottom-left corner. The positions are fixed and do not depend on page
@@ -157,7 +157,7 @@ namespace PDF_Merge
             }
             catch (Exception error)
             {
-                PDFITextSharp.m_objLogFile.Error("Function Name" + functionName + error);
+                m_objLogFile.Error("Function Name" + functionName + error);
             }
         }
     }
