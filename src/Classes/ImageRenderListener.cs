@@ -57,11 +57,10 @@ namespace PDF_Merge.Classes
                 }
                 else
                 {
-                    string fileExtension = null;
                     Image drawingImage = image.GetDrawingImage();
                     // The comparisons are exact and case-sensitive. A format not listed keeps
                     // ".jpg".
-                    fileExtension = ".jpg";
+                    string fileExtension = ".jpg";
                     if (Common.ImageFormat.Equals("TIFF")) fileExtension = ".tiff";
                     if (Common.ImageFormat.Equals("GIF")) fileExtension = ".gif";
                     if (Common.ImageFormat.Equals("BMP")) fileExtension = ".bmp";
